@@ -1,0 +1,34 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Hit : MonoBehaviour
+{
+	public GUITexture StopButton;
+	[System.NonSerialized]
+	public static bool HitOk;
+	void Start()
+	{
+		HitOk = false;
+	}
+	void Update ()
+	{
+		if(KillSo.KillMan==true)
+		{
+			int touchCount = Input.touchCount;
+			if (touchCount > 0)
+			{
+			    for (int i = 0; i < touchCount; i++)
+			    {
+					Touch touch = Input.GetTouch(i);
+					if(StopButton.HitTest(new Vector3(touch.position.x,touch.position.y,0)))
+						HitOk = true;
+					
+					// Only the first touch's end is checked, and it clears the flag even after
+					// another touch's hit.
+					if(Input.GetTouch(0).phase == TouchPhase.Ended)
+						HitOk = false;
+				}
+			}
+		}
+	}
+}

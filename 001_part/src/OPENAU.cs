@@ -1,0 +1,66 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class OPENAU : MonoBehaviour
+{
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        // While CanOpenSh is true, another coroutine starts every frame, each clearing it 2
+        // seconds later.
+        bool boolOK = true;
+        if (CanOpenSh == boolOK)
+        {
+            StartCoroutine(Ok());
+        }
+    }
+
+    /// <summary>
+    /// SHOpen stays true while the player is inside. Animation and sound play once per CanOpenSh
+    /// being set, because it is cleared right away.
+    /// </summary>
+    public virtual void OnTriggerStay(Collider dor)
+    {
+        bool boolOK = true;
+        if (dor.tag == "Player")
+        {
+            An.SHOpen = true;
+            if (CanOpenSh == boolOK)
+            {
+                animation.Play("Open");
+                CanOpenSh = false;
+                audio.PlayOneShot(DoorSound);
+            }
+        }
+    }
+
+    public virtual void OnTriggerExit(Collider dor)
+    {
+        if (dor.tag == "Player")
+        {
+            // Leaving the trigger is the only place SHOpen is cleared.
+            An.SHOpen = false;
+        }
+    }
+
+    public virtual IEnumerator Ok()
+    {
+        yield return new WaitForSeconds(2);
+        CanOpenSh = false;
+    }
+
+    public virtual void Main()
+    {
+    }
+
+    public AudioClip DoorSound;
+    [NonSerialized]
+    public static bool CanOpenSh;
+}

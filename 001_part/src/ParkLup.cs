@@ -1,0 +1,56 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+/// <summary>
+/// LUpOK is static and shared by all instances. It is true while a "Car" collider overlaps this
+/// trigger.
+/// </summary>
+[Serializable]
+public class ParkLup : MonoBehaviour
+{
+    public virtual void Start()
+    {
+        LUpOK = false;
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void OnTriggerEnter(Collider c)
+    {
+        if (c.gameObject.tag == "Car")
+        {
+            LUpOK = true;
+        }
+    }
+
+    public virtual void OnTriggerExit(Collider c)
+    {
+        if (c.gameObject.tag == "Car")
+        {
+            LUpOK = false;
+            MonoBehaviour.print("LL");
+        }
+    }
+
+    public virtual void OnTriggerStay(Collider c)
+    {
+        // Stay restores the flag after another "Car" collider's exit has cleared it.
+        if (c.gameObject.tag == "Car")
+        {
+            LUpOK = true;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+
+    static ParkLup()
+    {
+    }
+    [NonSerialized]
+    public static bool LUpOK;
+}

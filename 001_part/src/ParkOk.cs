@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class ParkOk : MonoBehaviour
+{
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        bool boolOK = true;
+        // Reads the four shared corner flags and changes no state itself.
+        if (ParkLd.LdOK == boolOK && ParkRd.RdOK == boolOK && ParkRup.RUpOK == boolOK && ParkLup.LUpOK == boolOK)
+        {
+        }
+        if (ParkLd.LdOK && ParkRd.RdOK && ParkRup.RUpOK && !ParkLup.LUpOK)
+        {
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
