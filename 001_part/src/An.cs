@@ -13,12 +13,12 @@ public class Enter : UnityEngine.MonoBehaviour
 	{
 	}
 
-	public override void Start()
+	public virtual void Start()
 	{
 		GOk = false;
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		int num = UnityEngine.Input.touchCount;
 
@@ -50,13 +50,13 @@ public class Enter : UnityEngine.MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }
 
 [System.Serializable]
-public class FAn : UnityEngine.MonoBehaviour
+public class An : UnityEngine.MonoBehaviour
 {
 	public bool KillMode;
 
@@ -183,6 +183,30 @@ public class FAn : UnityEngine.MonoBehaviour
 	[System.NonSerialized]
 	public static bool KMode;
 
+	[System.NonSerialized]
+	public static bool OpenD;
+
+	[System.NonSerialized]
+	public static bool InOk;
+
+	[System.NonSerialized]
+	public static bool InAn;
+
+	[System.NonSerialized]
+	public static bool GetCar;
+
+	[System.NonSerialized]
+	public static bool SHOpen;
+
+	[System.NonSerialized]
+	public static bool OO;
+
+	[System.NonSerialized]
+	public static bool OutAn;
+
+	[System.NonSerialized]
+	public static int WinP;
+
 	public UnityEngine.GameObject Kinf;
 
 	public UnityEngine.GameObject Kinf2;
@@ -191,7 +215,7 @@ public class FAn : UnityEngine.MonoBehaviour
 
 	public bool s;
 
-	public FAn()
+	public An()
 	{
 	}
 
@@ -199,7 +223,7 @@ public class FAn : UnityEngine.MonoBehaviour
 	/// Static fields outlive the scene, so every round flag and counter is reset here before play
 	/// starts.
 	/// </summary>
-	public override void Start()
+	public virtual void Start()
 	{
 		bool flag = true;
 		MenuCan = false;
@@ -236,13 +260,13 @@ public class FAn : UnityEngine.MonoBehaviour
 		KMode = this.KillMode;
 	}
 
-	public override void Awake()
+	public virtual void Awake()
 	{
 	}
 
 
 
-	public override void Update()
+	public virtual void Update()
 	{
 		bool flag = true;
 
@@ -428,7 +452,7 @@ public class FAn : UnityEngine.MonoBehaviour
 	/// Loads the interstitial 1 s after the round ends, then sets MenuCan after one more second.
 	/// MenuCan is declared as object but only holds bools.
 	/// </summary>
-	public override System.Collections.IEnumerator AD()
+	public virtual System.Collections.IEnumerator AD()
 	{
 		yield return new UnityEngine.WaitForSeconds(1f);
 
@@ -443,7 +467,7 @@ public class FAn : UnityEngine.MonoBehaviour
 	/// once, and SoundOk limits the ad and sound to once, though each extra run still waits 2 s and
 	/// re-shows L.
 	/// </summary>
-	public override System.Collections.IEnumerator Dead()
+	public virtual System.Collections.IEnumerator Dead()
 	{
 		bool flag = true;
 
@@ -475,7 +499,7 @@ public class FAn : UnityEngine.MonoBehaviour
 		}
 	}
 
-	public override void OnTriggerEnter(UnityEngine.Collider c)
+	public virtual void OnTriggerEnter(UnityEngine.Collider c)
 	{
 		if (c.gameObject.tag == "Projectile")
 		{
@@ -483,7 +507,7 @@ public class FAn : UnityEngine.MonoBehaviour
 		}
 	}
 
-	public override void OnTriggerStay(UnityEngine.Collider c)
+	public virtual void OnTriggerStay(UnityEngine.Collider c)
 	{
 		// Grass tints the model to 30% grey and plays ViSound once per stay. Leaving the grass
 		// resets the tint, the overlay and the sound guard.
@@ -507,7 +531,7 @@ public class FAn : UnityEngine.MonoBehaviour
 		}
 	}
 
-	public override void OnTriggerExit(UnityEngine.Collider c)
+	public virtual void OnTriggerExit(UnityEngine.Collider c)
 	{
 		if (c.gameObject.tag == "Grass")
 		{
@@ -521,7 +545,7 @@ public class FAn : UnityEngine.MonoBehaviour
 	/// <summary>
 	/// Level n unlocks level n + 1 for n from 1 to 39. Any other level unlocks nothing.
 	/// </summary>
-	public override void LevelGo()
+	public virtual void LevelGo()
 	{
 		if (Level1.level == 1)
 		{
@@ -681,7 +705,7 @@ public class FAn : UnityEngine.MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }
@@ -695,13 +719,13 @@ public class FaceGui : UnityEngine.MonoBehaviour
 	{
 	}
 
-	public override void Update()
+	public virtual void Update()
 	{
 		// Hbar.FaceC must be a valid index into DiamondTexture.
 		this.guiTexture.texture = this.DiamondTexture[Hbar.FaceC];
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }
@@ -718,7 +742,7 @@ public class FailAn : UnityEngine.MonoBehaviour
 	/// <summary>
 	/// The object ends inactive, whatever its scene state was.
 	/// </summary>
-	public override void Start()
+	public virtual void Start()
 	{
 		this.gameObject.SetActiveRecursively(true);
 		this.gameObject.SetActiveRecursively(false);
@@ -728,7 +752,7 @@ public class FailAn : UnityEngine.MonoBehaviour
 	/// The scale shrinks by 1 on every axis each frame, not scaled by time. Once x drops below 0,
 	/// all axes are clamped to 0. Example: x = 2.5 goes 1.5, 0.5, then -0.5, which is clamped to 0.
 	/// </summary>
-	public override void Update()
+	public virtual void Update()
 	{
 		// Only x is tested, so y and z are assumed to shrink in step with it.
 		if (this.transform.localScale.x > 0)
@@ -759,7 +783,7 @@ public class FailAn : UnityEngine.MonoBehaviour
 		}
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

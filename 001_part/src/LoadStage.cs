@@ -142,7 +142,7 @@ public class LoadStage : MonoBehaviour
     {
         // The save block writes first and the load block reads second. Keeping this order means an
         // unlock set during play reaches storage before the reload replaces the static values.
-        if(MenuMode==true || FAn.Win==true) {
+        if(MenuMode==true || An.Win==true) {
             //Save Game
             if(level2go==1){//Level2
                 PlayerPrefs.SetInt("level2go",level2go);

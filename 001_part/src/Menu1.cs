@@ -403,7 +403,7 @@ public class Menu1 : MonoBehaviour
                 Application.LoadLevel("preload");
             }
         }
-        if (LoadStage.level36go == 1 || Test == true)
+        if (LoadStage.level37go == 1 || Test == true)
         {
             if (GUI.Button(new Rect(Button37Pos.x - Button1Size.x / 2, Button37Pos.y - Button1Size.y / 2, Button1Size.x, Button1Size.y), "37"))
             {

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Crack : MonoBehaviour
+{
+	[System.NonSerialized]
+	public static bool CrackOver;
+}

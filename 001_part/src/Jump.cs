@@ -1,0 +1,8 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Jump : MonoBehaviour
+{
+	[System.NonSerialized]
+	public static bool JumpOk;
+}
