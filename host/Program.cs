@@ -28,7 +28,7 @@ while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
         }
         host.Frame();
     }
-    catch (Exception e) when (e is ArgumentException || e is IndexOutOfRangeException || e is FormatException)
+    catch (Exception e)
     {
         Console.WriteLine("error: " + e.Message);
     }
