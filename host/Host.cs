@@ -60,6 +60,7 @@ public class Host
         Each("FixedUpdate", started.Contains);
         Engine.RunCoroutines();
         Engine.Buttons.Clear();
+        // The engine resets the GUI scale before each script's OnGUI.
         Each("OnGUI", s =>
         {
             Engine.GuiScale = new Vector2(1, 1);
