@@ -115,7 +115,7 @@ public class Host
         {
             if (obj.GetComponent<Collider>()?.enabled != true) return;
             Collider c = with.GetComponent<Collider>() ?? with.AddComponent<Collider>();
-            foreach (MonoBehaviour s in obj.components.OfType<MonoBehaviour>().ToArray()) Engine.Send(s, method, c);
+            SendAll(obj, method, c);
         });
     }
 
@@ -125,9 +125,13 @@ public class Host
         GameObject obj = Find(name), with = Find(other);
         contacts.Add(() =>
         {
-            foreach (MonoBehaviour s in obj.components.OfType<MonoBehaviour>().ToArray())
-                Engine.Send(s, "OnCollisionEnter", new Collision { gameObject = with });
+            SendAll(obj, "OnCollisionEnter", new Collision { gameObject = with });
         });
+    }
+
+    static void SendAll(GameObject obj, string method, object arg)
+    {
+        foreach (MonoBehaviour s in obj.components.OfType<MonoBehaviour>().ToArray()) Engine.Send(s, method, arg);
     }
 
     public GameObject Find(string name) =>
