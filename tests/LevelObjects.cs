@@ -218,7 +218,7 @@ public class LevelObjects : Play
     }
 
     [Fact]
-    public void EnemyChasesInsideTenGivesUpBeyondTwentyAndDiesOnContact()
+    public void EnemyChasesInsideTenGivesUpBeyondTwentyDiesOnContactAndWaitsWithNoPlayer()
     {
         Transform enemy = Host.Find("Enemy").transform;
         Host.Find("Enemy").GetComponent<MeleGo>().speed = 0;
@@ -245,6 +245,11 @@ public class LevelObjects : Play
         Assert.Contains("destroy Enemy", Log);
         Wait(5);
         Assert.Contains("destroy projectile2(Clone)", Log);
+
+        Host.Load("preload");
+        Transform lone = new GameObject("Lone").AddComponent<MeleAi>().transform;
+        Host.Frames(2);
+        Assert.Equal(new Vector3(0, 0, 0), lone.position);
     }
 
     [Fact]
@@ -256,10 +261,15 @@ public class LevelObjects : Play
     }
 
     [Fact]
-    public void MeleGoWalksTowardTheApe()
+    public void MeleGoWalksTowardTheApeAndStopsWhenItIsGone()
     {
         Host.Frame();
-        Assert.Equal(15 - 2 * Time.step, Host.Find("Enemy").transform.position.z, 4);
+        Transform enemy = Host.Find("Enemy").transform;
+        Assert.Equal(15 - 2 * Time.step, enemy.position.z, 4);
+
+        UnityEngine.Object.Destroy(Host.Find("ApeB"));
+        Host.Frames(2);
+        Assert.Equal(15 - 3 * Time.step, enemy.position.z, 4);
     }
 
     [Fact]

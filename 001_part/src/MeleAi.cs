@@ -31,13 +31,16 @@ public class MeleAi : MonoBehaviour
     public virtual void Start()
     {
         StartCoroutine(Gook());
-        // FindWithTag returns null when no object has the "Player" tag, so .transform would throw
-        // here.
-        target = GameObject.FindWithTag("Player").transform;
+        // FindWithTag returns null when no object has the "Player" tag; then there is no target.
+        GameObject player = GameObject.FindWithTag("Player");
+        if (player != null)
+            target = player.transform;
     }
 
     public virtual void Update()
     {
+        if (target == null)
+            return;
         float distance = (target.position - myTransform.position).magnitude;
 
         if (chasing)

@@ -8,8 +8,11 @@ public class MeleGo : MonoBehaviour
     public virtual void Update()
     {
         // The "Ape"-tagged object is looked up again every frame, so the target is whichever one
-        // is found now.
-        target = GameObject.FindWithTag("Ape").transform;
+        // is found now; with none found, the walker stays where it is.
+        GameObject ape = GameObject.FindWithTag("Ape");
+        if (ape == null)
+            return;
+        target = ape.transform;
         float step = speed * Time.deltaTime;
         // MoveTowards caps the step at the remaining distance, so it never overshoots.
         transform.position = Vector3.MoveTowards(transform.position, target.position, step);
