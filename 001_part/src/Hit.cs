@@ -23,9 +23,7 @@ public class Hit : MonoBehaviour
 					if(StopButton.HitTest(new Vector3(touch.position.x,touch.position.y,0)))
 						HitOk = true;
 					
-					// Only the first touch's end is checked, and it clears the flag even after
-					// another touch's hit.
-					if(Input.GetTouch(0).phase == TouchPhase.Ended)
+					if(touch.phase == TouchPhase.Ended)
 						HitOk = false;
 				}
 			}

@@ -25,18 +25,17 @@ public class Screens : MonoBehaviour
         // Width and height scale separately. At 1600x960 each inset and offset doubles.
         ratio.x = Screen.width / 800f;
         ratio.y = Screen.height / 480f;
+        // Found, so they are hidden again before rescaling.
+        K.SetActiveRecursively(false);
+        W.SetActiveRecursively(false);
+        L.SetActiveRecursively(false);
+        B.SetActiveRecursively(false);
         {
             GUITexture[] tempList = guiTextureArray;
             int len = ((System.Array)tempList).Length;
             for (int index = 0; index < len; ++index)
             {
                 GUITexture g = tempList[index];
-                // Deactivates them again before rescaling. Only the first pass has an effect, and
-                // with no GUITextures found they stay active.
-                K.SetActiveRecursively(false);
-                W.SetActiveRecursively(false);
-                L.SetActiveRecursively(false);
-                B.SetActiveRecursively(false);
                 // Multiplies the current values, so a second run on the same objects scales them
                 // again.
                 g.pixelInset = new Rect(g.pixelInset.x * ratio.x, g.pixelInset.y * ratio.y, g.pixelInset.width * ratio.x, g.pixelInset.height * ratio.y);
