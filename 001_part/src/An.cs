@@ -225,7 +225,6 @@ public class An : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		bool flag = true;
 		MenuCan = false;
 		this.Cage.SetActiveRecursively(false);
 		animation.wrapMode = UnityEngine.WrapMode.Loop;
@@ -248,7 +247,7 @@ public class An : UnityEngine.MonoBehaviour
 
 
 		// Only one goal marker is kept: KillM in kill mode, KeyM otherwise.
-		if (this.KillMode == flag)
+		if (this.KillMode)
 		{
 			UnityEngine.Object.Destroy(this.KeyM);
 		}
@@ -268,11 +267,9 @@ public class An : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-
-		if (Timer == flag)
+		if (Timer)
 		{
-			this.K.SetActiveRecursively(flag);
+			this.K.SetActiveRecursively(true);
 
 			if (!s)
 			{
@@ -283,7 +280,7 @@ public class An : UnityEngine.MonoBehaviour
 
 		// TimeOverOk makes the time-out animation, ad and sounds play once, not every frame while
 		// Timer stays set.
-		if (Timer == flag && !ApeDead && !Win && !TimeOverOk)
+		if (Timer && !ApeDead && !Win && !TimeOverOk)
 		{
 			StartCoroutine_Auto(AD());
 			animation.CrossFade("Time", this.WinBlendSpeed);
@@ -297,7 +294,7 @@ public class An : UnityEngine.MonoBehaviour
 
 		// A paused or not yet started game forces idle, and the movement block below is skipped in
 		// both cases.
-		if (GameButton.PauseOk == flag || !GameStart.StartCanGo2)
+		if (GameButton.PauseOk || !GameStart.StartCanGo2)
 		{
 			animation.CrossFade("idle");
 		}
@@ -305,7 +302,7 @@ public class An : UnityEngine.MonoBehaviour
 
 		// SoundOk gates the one-time win work, so LevelGo and the ad run only on the first frame
 		// of a win.
-		if (Win == flag && !SoundOk)
+		if (Win && !SoundOk)
 		{
 			StartCoroutine_Auto(AD());
 			LevelGo();
@@ -316,16 +313,16 @@ public class An : UnityEngine.MonoBehaviour
 		}
 
 
-		if (Win == flag)
+		if (Win)
 		{
-			W.SetActiveRecursively(flag);
+			W.SetActiveRecursively(true);
 			animation.CrossFade("Win", this.WinBlendSpeed);
 			animation["Win"].speed = this.WinAnimSpeed;
 		}
 
 		// In kill mode the round is won when the AIMan count reaches AIManG. Otherwise it is won
 		// when the cage opens.
-		if (this.KillMode == flag && GameStart.StartCanGo2 == flag)
+		if (this.KillMode && GameStart.StartCanGo2)
 		{
 
 			if (AIMan == AIManG)
@@ -336,7 +333,7 @@ public class An : UnityEngine.MonoBehaviour
 		}
 		else
 		{
-			if (CageOpenn == flag)
+			if (CageOpenn)
 			{
 				Win = true;
 
@@ -345,23 +342,23 @@ public class An : UnityEngine.MonoBehaviour
 
 		// d keeps the cage from being activated and CageE from being spawned again on later frames
 		// once all keys are collected.
-		if (!this.KillMode && Keys == KeysG && !d && GameStart.StartCanGo2 == flag)
+		if (!this.KillMode && Keys == KeysG && !d && GameStart.StartCanGo2)
 		{
 			d = true;
-			this.Cage.SetActiveRecursively(flag);
+			this.Cage.SetActiveRecursively(true);
 			UnityEngine.GameObject gameObject = null;
 			gameObject = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.CageE, this.Cage.transform.position, this.Cage.transform.rotation);
 		}
 
 
-		if (ApeDead == flag)
+		if (ApeDead)
 		{
 			StartCoroutine_Auto(Dead());
 		}
 
 
 
-		if (GameStart.StartCanGo2 == flag && !GameButton.PauseOk && !ApeDead && !KillSo.KillAn && !Win && !Timer)
+		if (GameStart.StartCanGo2 && !GameButton.PauseOk && !ApeDead && !KillSo.KillAn && !Win && !Timer)
 		{
 
 			// Stick values within 0.2 on both axes are a dead zone and play idle.
@@ -383,7 +380,7 @@ public class An : UnityEngine.MonoBehaviour
 				}
 				else
 				{
-					if (Grass == flag)
+					if (Grass)
 					{
 						animation.CrossFade("SlowWalk");
 						animation["SlowWalk"].speed = this.SWalkAnimSpeed;
@@ -410,7 +407,7 @@ public class An : UnityEngine.MonoBehaviour
 				animation["idle"].speed = this.IdleAnimSpeed;
 			}
 
-			if (JumpG == flag)
+			if (JumpG)
 			{
 				Jump.JumpOk = false;
 				animation.CrossFade("Jump", this.JumpBlendSpeed);
@@ -420,7 +417,7 @@ public class An : UnityEngine.MonoBehaviour
 
 		// RandomKill picks the fight clip from 0 to 3. Any other value leaves the current
 		// animation playing.
-		if (KillSo.KillAn == flag && !ApeDead && !Win && GameStart.StartCanGo2 == flag && !Timer)
+		if (KillSo.KillAn && !ApeDead && !Win && GameStart.StartCanGo2 && !Timer)
 		{
 			if (RandomKill == 0)
 			{
@@ -469,9 +466,7 @@ public class An : UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual System.Collections.IEnumerator Dead()
 	{
-		bool flag = true;
-
-		if (!this.deadan && candead == flag && !Win && GameStart.StartCanGo2 == flag && !Timer)
+		if (!this.deadan && candead && !Win && GameStart.StartCanGo2 && !Timer)
 		{
 			UnityEngine.MonoBehaviour.print("DDDDDDDDDDD");
 			animation.CrossFade("Dead", this.DeadBlendSpeed);

@@ -65,14 +65,13 @@ public class CMenu4 : MonoBehaviour
     }
     public virtual void OnGUI()
     {
-        bool kk = true;
         GUI.skin = this.StartSkin;
         // The scale is applied on every OnGUI call because Unity resets GUI.matrix between calls.
         // All Rects below are in 800x480 layout units, not pixels.
         GUIUtility.ScaleAroundPivot(this.scale, Vector2.zero);
         // Test shows every level button whatever its unlock state. Otherwise a level appears only
         // when its go flag equals exactly 1.
-        if(LoadStage.level25go == 1 || this.Test == kk)
+        if(LoadStage.level25go == 1 || this.Test)
         {
             // The eight level buttons sit in a 4x2 grid: columns at x 15, 115, 215, 315 and rows
             // at y 105 and 200. Their top-left corners are fixed, so only Button1Size comes from
@@ -86,7 +85,7 @@ public class CMenu4 : MonoBehaviour
                 Application.LoadLevel("preload");
             }
         }
-        if(LoadStage.level26go == 1 || this.Test == kk)
+        if(LoadStage.level26go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(115f, 105f, this.Button1Size.x, this.Button1Size.y), "26"))
             {
@@ -94,7 +93,7 @@ public class CMenu4 : MonoBehaviour
                 Application.LoadLevel("preload");
             }
         }
-        if(LoadStage.level27go == 1 || this.Test == kk)
+        if(LoadStage.level27go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(215f, 105f, this.Button1Size.x, this.Button1Size.y), "27"))
             {
@@ -102,7 +101,7 @@ public class CMenu4 : MonoBehaviour
                 Application.LoadLevel("preload");
             }
         }
-        if(LoadStage.level28go == 1 || this.Test == kk)
+        if(LoadStage.level28go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(315f, 105f, this.Button1Size.x, this.Button1Size.y), "28"))
             {
@@ -110,7 +109,7 @@ public class CMenu4 : MonoBehaviour
                 Application.LoadLevel("preload");
             }
         }
-        if(LoadStage.level29go == 1 || this.Test == kk)
+        if(LoadStage.level29go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(15f, 200f, this.Button1Size.x, this.Button1Size.y), "29"))
             {
@@ -118,7 +117,7 @@ public class CMenu4 : MonoBehaviour
                 Application.LoadLevel("preload");
             }
         }
-        if(LoadStage.level30go == 1 || this.Test == kk)
+        if(LoadStage.level30go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(115f, 200f, this.Button1Size.x, this.Button1Size.y), "30"))
             {
@@ -126,7 +125,7 @@ public class CMenu4 : MonoBehaviour
                 Application.LoadLevel("preload");
             }
         }
-        if(LoadStage.level31go == 1 || this.Test == kk)
+        if(LoadStage.level31go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(215f, 200f, this.Button1Size.x, this.Button1Size.y), "31"))
             {
@@ -134,7 +133,7 @@ public class CMenu4 : MonoBehaviour
                 Application.LoadLevel("preload");
             }
         }
-        if(LoadStage.level32go == 1 || this.Test == kk)
+        if(LoadStage.level32go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(315f, 200f, this.Button1Size.x, this.Button1Size.y), "32"))
             {

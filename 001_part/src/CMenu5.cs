@@ -67,14 +67,13 @@ public class CMenu5 : MonoBehaviour
     }
     public virtual void OnGUI()
     {
-        bool kk = true;
         GUI.skin = this.StartSkin;
         // The scale is applied on every OnGUI call because Unity resets GUI.matrix between calls.
         // All Rects below are in 800x480 layout units, not pixels.
         GUIUtility.ScaleAroundPivot(this.scale, Vector2.zero);
         // Test shows every level button whatever its unlock state. Otherwise a level appears only
         // when its go flag equals exactly 1.
-        if(LoadStage.level33go == 1 || this.Test == kk)
+        if(LoadStage.level33go == 1 || this.Test)
         {
             // The eight level buttons sit in a 4x2 grid: columns at x 15, 115, 215, 315 and rows
             // at y 105 and 200. Their top-left corners are fixed, so only Button1Size comes from
@@ -88,7 +87,7 @@ public class CMenu5 : MonoBehaviour
                 Application.LoadLevel("preload");
             }
         }
-        if(LoadStage.level34go == 1 || this.Test == kk)
+        if(LoadStage.level34go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(115f, 105f, this.Button1Size.x, this.Button1Size.y), "34"))
             {
@@ -96,7 +95,7 @@ public class CMenu5 : MonoBehaviour
                 Application.LoadLevel("preload");
             }
         }
-        if(LoadStage.level35go == 1 || this.Test == kk)
+        if(LoadStage.level35go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(215f, 105f, this.Button1Size.x, this.Button1Size.y), "35"))
             {
@@ -104,7 +103,7 @@ public class CMenu5 : MonoBehaviour
                 Application.LoadLevel("preload");
             }
         }
-        if(LoadStage.level36go == 1 || this.Test == kk)
+        if(LoadStage.level36go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(315f, 105f, this.Button1Size.x, this.Button1Size.y), "36"))
             {
@@ -112,7 +111,7 @@ public class CMenu5 : MonoBehaviour
                 Application.LoadLevel("preload");
             }
         }
-        if(LoadStage.level37go == 1 || this.Test == kk)
+        if(LoadStage.level37go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(15f, 200f, this.Button1Size.x, this.Button1Size.y), "37"))
             {
@@ -120,7 +119,7 @@ public class CMenu5 : MonoBehaviour
                 Application.LoadLevel("preload");
             }
         }
-        if(LoadStage.level38go == 1 || this.Test == kk)
+        if(LoadStage.level38go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(115f, 200f, this.Button1Size.x, this.Button1Size.y), "38"))
             {
@@ -128,7 +127,7 @@ public class CMenu5 : MonoBehaviour
                 Application.LoadLevel("preload");
             }
         }
-        if(LoadStage.level39go == 1 || this.Test == kk)
+        if(LoadStage.level39go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(215f, 200f, this.Button1Size.x, this.Button1Size.y), "39"))
             {
@@ -136,7 +135,7 @@ public class CMenu5 : MonoBehaviour
                 Application.LoadLevel("preload");
             }
         }
-        if(LoadStage.level40go == 1 || this.Test == kk)
+        if(LoadStage.level40go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(315f, 200f, this.Button1Size.x, this.Button1Size.y), "40"))
             {

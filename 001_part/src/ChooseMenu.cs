@@ -68,7 +68,6 @@ public class ChooseMenu : MonoBehaviour
     }
     public virtual void OnGUI()
     {
-        bool kk = true;
         GUI.skin = this.StartSkin;
         // The scale is applied on every OnGUI call because Unity resets GUI.matrix between calls,
         // so every Rect here is in 800x480 layout units.
@@ -81,28 +80,28 @@ public class ChooseMenu : MonoBehaviour
         }
         // A chapter opens once the first level of its group of eight is unlocked: 9, 17, 25 and 33
         // open chapters 2 to 5. Test bypasses this check.
-        if(LoadStage.level9go == 1 || this.Test == kk)
+        if(LoadStage.level9go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(this.Button2Pos.x - (this.Button1Size.x / 2), this.Button2Pos.y - (this.Button1Size.y / 2), this.Button1Size.x, this.Button1Size.y), string.Empty))
             {
                 Application.LoadLevel("CMenu2");
             }
         }
-        if(LoadStage.level17go == 1 || this.Test == kk)
+        if(LoadStage.level17go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(this.Button3Pos.x - (this.Button1Size.x / 2), this.Button3Pos.y - (this.Button1Size.y / 2), this.Button1Size.x, this.Button1Size.y), string.Empty))
             {
                 Application.LoadLevel("CMenu3");
             }
         }
-        if(LoadStage.level25go == 1 || this.Test == kk)
+        if(LoadStage.level25go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(this.Button4Pos.x - (this.Button1Size.x / 2), this.Button4Pos.y - (this.Button1Size.y / 2), this.Button1Size.x, this.Button1Size.y), string.Empty))
             {
                 Application.LoadLevel("CMenu4");
             }
         }
-        if(LoadStage.level33go == 1 || this.Test == kk)
+        if(LoadStage.level33go == 1 || this.Test)
         {
             if(GUI.Button(new Rect(this.Button5Pos.x - (this.Button1Size.x / 2), this.Button5Pos.y - (this.Button1Size.y / 2), this.Button1Size.x, this.Button1Size.y), string.Empty))
             {

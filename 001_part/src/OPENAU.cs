@@ -15,8 +15,7 @@ public class OPENAU : MonoBehaviour
     {
         // While CanOpenSh is true, another coroutine starts every frame, each clearing it 2
         // seconds later.
-        bool boolOK = true;
-        if (CanOpenSh == boolOK)
+        if (CanOpenSh)
         {
             StartCoroutine(Ok());
         }
@@ -28,11 +27,10 @@ public class OPENAU : MonoBehaviour
     /// </summary>
     public virtual void OnTriggerStay(Collider dor)
     {
-        bool boolOK = true;
         if (dor.tag == "Player")
         {
             An.SHOpen = true;
-            if (CanOpenSh == boolOK)
+            if (CanOpenSh)
             {
                 animation.Play("Open");
                 CanOpenSh = false;

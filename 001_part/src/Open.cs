@@ -14,15 +14,14 @@ public class Open : MonoBehaviour
 
     public virtual void Update()
     {
-        bool boolOK = true;
         // oe turns this into a rising-edge check. O() starts once when OO turns true and disables
         // the collider 2 s later. The collider is re-enabled when OO turns false.
-        if (An.OO == boolOK && !oe)
+        if (An.OO && !oe)
         {
             oe = true;
             StartCoroutine(O());
         }
-        if (!An.OO && oe == boolOK)
+        if (!An.OO && oe)
         {
             collider.enabled = true;
             oe = false;
@@ -31,13 +30,12 @@ public class Open : MonoBehaviour
 
     public virtual void OnTriggerStay(Collider dor)
     {
-        bool boolOK = true;
         if (dor.tag == "Player")
         {
             An.InOk = true;
             // Plays only when OpenD is set and OutAn is not. Clearing OpenD stops this branch from
             // repeating on later stay frames.
-            if (An.OpenD == boolOK && !An.OutAn)
+            if (An.OpenD && !An.OutAn)
             {
                 animation.Play("Open");
                 An.OpenD = false;
@@ -47,7 +45,7 @@ public class Open : MonoBehaviour
             // With OutAn set, the animation restarts and ApplyDamage(false) is sent on every stay
             // frame. The sound is guarded by static OutS, so it plays once across all instances
             // until Start resets it.
-            if (An.OutAn == boolOK)
+            if (An.OutAn)
             {
                 animation.Play("Open");
                 SendMessageUpwards("ApplyDamage", false);

@@ -15,15 +15,14 @@ public class Park : MonoBehaviour
 
     public virtual void Update()
     {
-        bool boolOK = true;
-        if (Rdd == boolOK && Ldd == boolOK && RUU == boolOK && LUU == boolOK && !POk)
+        if (Rdd && Ldd && RUU && LUU && !POk)
         {
             An.WinP++;
             POk = true;
         }
         if (!Rdd || !Ldd || !RUU || !LUU)
         {
-            if (POk == boolOK)
+            if (POk)
             {
                 An.WinP--;
                 POk = false;

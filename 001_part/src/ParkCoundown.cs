@@ -21,12 +21,11 @@ public class ParkCoundown : MonoBehaviour
 
     public virtual void Update()
     {
-        bool boolOK = true;
         guiTexture.texture = DiamondTexture[CoundownOk2];
         // Counts only while all four corners hold and no win, crack or timer is set. It stops once
         // past 4, so at normal frame times CoundownOk2 ends at 4 and DiamondTexture needs indices
         // 0 to 4.
-        if (!An.Win && ParkLd.LdOK == boolOK && ParkRd.RdOK == boolOK && ParkRup.RUpOK == boolOK && ParkLup.LUpOK == boolOK && CoundownOk <= 4 && !Crack.CrackOver && !An.Timer)
+        if (!An.Win && ParkLd.LdOK && ParkRd.RdOK && ParkRup.RUpOK && ParkLup.LUpOK && CoundownOk <= 4 && !Crack.CrackOver && !An.Timer)
         {
             CoundownOk += Time.deltaTime;
             CoundownOk2 = ((int)CoundownOk);

@@ -11,9 +11,8 @@ public class ParkOk : MonoBehaviour
 
     public virtual void Update()
     {
-        bool boolOK = true;
         // Reads the four shared corner flags and changes no state itself.
-        if (ParkLd.LdOK == boolOK && ParkRd.RdOK == boolOK && ParkRup.RUpOK == boolOK && ParkLup.LUpOK == boolOK)
+        if (ParkLd.LdOK && ParkRd.RdOK && ParkRup.RUpOK && ParkLup.LUpOK)
         {
         }
         if (ParkLd.LdOK && ParkRd.RdOK && ParkRup.RUpOK && !ParkLup.LUpOK)

@@ -11,9 +11,8 @@ public class PoliceSound : MonoBehaviour
 
     public virtual void Update()
     {
-        bool boolOK = true;
         // AuS stops Play from restarting the clip every frame.
-        if (An.GetCar == boolOK && !AuS)
+        if (An.GetCar && !AuS)
         {
             audio.Play();
             audio.loop = true;
@@ -21,7 +20,7 @@ public class PoliceSound : MonoBehaviour
         }
         // This runs after the start check, so on a frame with Win or CrackOver set the siren stops
         // at once.
-        if (An.Win == boolOK || Crack.CrackOver == boolOK || !An.GetCar)
+        if (An.Win || Crack.CrackOver || !An.GetCar)
         {
             audio.Stop();
             AuS = false;
