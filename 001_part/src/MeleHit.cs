@@ -37,24 +37,19 @@ public class MeleHit : MonoBehaviour
         GameObject closest = null;
         float distance = Mathf.Infinity;
         Vector3 position = transform.position;
+        foreach (GameObject go in gos)
         {
-            GameObject[] tempList1 = gos;
-            int len = ((System.Array)tempList1).Length;
-            for (int index = 0; index < len; ++index)
+            Vector3 diff = go.transform.position - position;
+            float curDistance = diff.sqrMagnitude;
+            if (curDistance < distance)
             {
-                GameObject go = tempList1[index];
-                Vector3 diff = go.transform.position - position;
-                float curDistance = diff.sqrMagnitude;
-                if (curDistance < distance)
-                {
-                    closest = go;
-                    distance = curDistance;
-                    // Re-parenting happens at each closer find, so it ends on the closest one.
-                    // With no "MELE" objects it stays put and returns null.
-                    gameObject.transform.parent = closest.transform;
-                    transform.position = closest.transform.position;
-                    transform.rotation = closest.transform.rotation;
-                }
+                closest = go;
+                distance = curDistance;
+                // Re-parenting happens at each closer find, so it ends on the closest one.
+                // With no "MELE" objects it stays put and returns null.
+                gameObject.transform.parent = closest.transform;
+                transform.position = closest.transform.position;
+                transform.rotation = closest.transform.rotation;
             }
         }
         return closest;

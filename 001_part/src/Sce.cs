@@ -23,25 +23,15 @@ public class Sce : MonoBehaviour
         // Width and height scale separately, so a different aspect ratio stretches the elements.
         ratio.x = Screen.width / 800f;
         ratio.y = Screen.height / 480f;
+        foreach (GUITexture g in guiTextureArray)
         {
-            GUITexture[] tempList = guiTextureArray;
-            int len = ((System.Array)tempList).Length;
-            for (int index = 0; index < len; ++index)
-            {
-                GUITexture g = tempList[index];
-                // Multiplies the current values, so a second run on the same objects scales them
-                // again.
-                g.pixelInset = new Rect(g.pixelInset.x * ratio.x, g.pixelInset.y * ratio.y, g.pixelInset.width * ratio.x, g.pixelInset.height * ratio.y);
-            }
+            // Multiplies the current values, so a second run on the same objects scales them
+            // again.
+            g.pixelInset = new Rect(g.pixelInset.x * ratio.x, g.pixelInset.y * ratio.y, g.pixelInset.width * ratio.x, g.pixelInset.height * ratio.y);
         }
+        foreach (GUIText g in guiTextArray)
         {
-            GUIText[] tempList1 = guiTextArray;
-            int len1 = ((System.Array)tempList1).Length;
-            for (int i1 = 0; i1 < len1; ++i1)
-            {
-                GUIText g = tempList1[i1];
-                g.pixelOffset = new Vector3(g.pixelOffset.x * ratio.x, g.pixelOffset.y * ratio.y);
-            }
+            g.pixelOffset = new Vector3(g.pixelOffset.x * ratio.x, g.pixelOffset.y * ratio.y);
         }
     }
 
