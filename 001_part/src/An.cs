@@ -346,8 +346,7 @@ public class An : UnityEngine.MonoBehaviour
 		{
 			d = true;
 			this.Cage.SetActiveRecursively(true);
-			UnityEngine.GameObject gameObject = null;
-			gameObject = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.CageE, this.Cage.transform.position, this.Cage.transform.rotation);
+			UnityEngine.Object.Instantiate(this.CageE, this.Cage.transform.position, this.Cage.transform.rotation);
 		}
 
 
@@ -757,24 +756,7 @@ public class FailAn : UnityEngine.MonoBehaviour
 
 		if (this.transform.localScale.x < 0)
 		{
-			int num = 0;
-			UnityEngine.Vector3 vector = this.transform.localScale;
-			float num2;
-			vector.x = num2 = num;
-			UnityEngine.Vector3 vector2;
-			this.transform.localScale = vector2 = vector;
-			int num3 = 0;
-			UnityEngine.Vector3 vector3 = this.transform.localScale;
-			float num4;
-			vector3.y = num4 = num3;
-			UnityEngine.Vector3 vector4;
-			this.transform.localScale = vector4 = vector3;
-			int num5 = 0;
-			UnityEngine.Vector3 vector5 = this.transform.localScale;
-			float num6;
-			vector5.z = num6 = num5;
-			UnityEngine.Vector3 vector6;
-			this.transform.localScale = vector6 = vector5;
+			this.transform.localScale = new UnityEngine.Vector3(0, 0, 0);
 		}
 	}
 

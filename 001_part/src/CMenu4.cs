@@ -58,7 +58,7 @@ public class CMenu4 : MonoBehaviour
         // Screen size is read once, so the scale stays fixed if the resolution changes after load.
         // With an 1600x960 screen this gives a scale of (2, 2), mapping the 800x480 layout onto
         // it.
-        this.scale = new Vector2(((float) Screen.width)/this.baseW, ((float) Screen.height)/this.baseH);
+        this.scale = new Vector2(Screen.width/this.baseW, Screen.height/this.baseH);
     }
     public virtual void Start()
     {

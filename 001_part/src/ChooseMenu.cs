@@ -61,7 +61,7 @@ public class ChooseMenu : MonoBehaviour
     {
         // Screen size is read once, so the scale stays fixed if the resolution changes after load.
         // An 800x480 screen gives a scale of (1, 1).
-        this.scale = new Vector2(((float) Screen.width)/this.baseW, ((float) Screen.height)/this.baseH);
+        this.scale = new Vector2(Screen.width/this.baseW, Screen.height/this.baseH);
     }
     public virtual void Start()
     {

@@ -14,15 +14,13 @@ public class M : MonoBehaviour
     // Update is called once per frame
     public virtual void  Update()
     {
-        int count;
-        count = Input.touchCount;
+        int count = Input.touchCount;
         // With no touches, count is 0 and the loop is skipped.
         if (count > 0)
         {
             for (int i = 0; i < count; i++)
             {
-                Touch t;
-                t = Input.GetTouch(i);
+                Touch t = Input.GetTouch(i);
                 // HitTest takes screen-pixel touch positions. The object needs a Rigidbody, and
                 // jumpButton must be assigned.
                 if (jumpButton.HitTest(t.position))

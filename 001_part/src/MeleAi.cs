@@ -71,10 +71,9 @@ public class MeleAi : MonoBehaviour
     {
         if (collision.gameObject.tag == "Player")
         {
-            GameObject effect = null;
             // Touching the player swaps this enemy for the projectile2 effect, which is removed 5
             // seconds later.
-            effect = (GameObject)UnityEngine.Object.Instantiate(projectile2, transform.position, transform.rotation);
+            GameObject effect = (GameObject)UnityEngine.Object.Instantiate(projectile2, transform.position, transform.rotation);
             UnityEngine.Object.Destroy(gameObject);
             UnityEngine.Object.Destroy(effect, 5);
         }
@@ -84,8 +83,7 @@ public class MeleAi : MonoBehaviour
     {
         if (other.gameObject.tag == "Skull")
         {
-            GameObject effect = null;
-            effect = (GameObject)UnityEngine.Object.Instantiate(projectile3, transform.position, transform.rotation);
+            GameObject effect = (GameObject)UnityEngine.Object.Instantiate(projectile3, transform.position, transform.rotation);
             UnityEngine.Object.Destroy(gameObject);
             UnityEngine.Object.Destroy(effect, 5);
         }

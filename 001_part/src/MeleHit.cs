@@ -21,8 +21,7 @@ public class MeleHit : MonoBehaviour
     {
         if (c.gameObject.tag == "Player")
         {
-            GameObject Go = null;
-            Go = (GameObject)UnityEngine.Object.Instantiate(blood, transform.position, transform.rotation);
+            UnityEngine.Object.Instantiate(blood, transform.position, transform.rotation);
             FindClosestA();
         }
     }
@@ -32,8 +31,7 @@ public class MeleHit : MonoBehaviour
     /// </summary>
     public virtual GameObject FindClosestA()
     {
-        GameObject[] gos = null;
-        gos = GameObject.FindGameObjectsWithTag("MELE");
+        GameObject[] gos = GameObject.FindGameObjectsWithTag("MELE");
         GameObject closest = null;
         float distance = Mathf.Infinity;
         Vector3 position = transform.position;

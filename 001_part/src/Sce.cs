@@ -18,8 +18,7 @@ public class Sce : MonoBehaviour
     {
         GUITexture[] guiTextureArray = ((GUITexture[])(UnityEngine.Object.FindObjectsOfType(typeof(GUITexture))));
         GUIText[] guiTextArray = ((GUIText[])(UnityEngine.Object.FindObjectsOfType(typeof(GUIText))));
-        Vector2 ratio;
-        ratio = default(Vector2);
+        Vector2 ratio = default(Vector2);
         // Width and height scale separately, so a different aspect ratio stretches the elements.
         ratio.x = Screen.width / 800f;
         ratio.y = Screen.height / 480f;

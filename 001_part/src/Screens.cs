@@ -20,8 +20,7 @@ public class Screens : MonoBehaviour
         B.SetActiveRecursively(true);
         GUITexture[] guiTextureArray = ((GUITexture[])(UnityEngine.Object.FindObjectsOfType(typeof(GUITexture))));
         GUIText[] guiTextArray = ((GUIText[])(UnityEngine.Object.FindObjectsOfType(typeof(GUIText))));
-        Vector2 ratio;
-        ratio = default(Vector2);
+        Vector2 ratio = default(Vector2);
         // Width and height scale separately. At 1600x960 each inset and offset doubles.
         ratio.x = Screen.width / 800f;
         ratio.y = Screen.height / 480f;
