@@ -20,13 +20,13 @@ public class Enter : UnityEngine.MonoBehaviour
 
 	public virtual void Update()
 	{
-		int num = UnityEngine.Input.touchCount;
+		int touchCount = UnityEngine.Input.touchCount;
 
 
-		if (num > 0)
+		if (touchCount > 0)
 		{
 
-			for (int index = 0; index < num; index++)
+			for (int index = 0; index < touchCount; index++)
 			{
 				UnityEngine.Touch touch = UnityEngine.Input.GetTouch(index);
 				// Any touch on the stop button sets the flags unless the round has ended. A touch
@@ -509,12 +509,12 @@ public class An : UnityEngine.MonoBehaviour
 		{
 			Grass = true;
 			ApeBlack.SetActiveRecursively(true);
-			UnityEngine.Vector4 y;
-			y.x = 0.3f;
-			y.y = 0.3f;
-			y.z = 0.3f;
-			y.w = 1f;
-			ApeB.transform.renderer.material.color = y;
+			UnityEngine.Vector4 tint;
+			tint.x = 0.3f;
+			tint.y = 0.3f;
+			tint.z = 0.3f;
+			tint.w = 1f;
+			ApeB.transform.renderer.material.color = tint;
 
 			if (!vi)
 			{

@@ -30,7 +30,7 @@ public class MeleAi : MonoBehaviour
 
     public virtual void Start()
     {
-        StartCoroutine(Gook());
+        StartCoroutine(GoOk());
         // FindWithTag returns null when no object has the "Player" tag; then there is no target.
         GameObject player = GameObject.FindWithTag("Player");
         if (player != null)
@@ -89,7 +89,7 @@ public class MeleAi : MonoBehaviour
         }
     }
 
-    public virtual IEnumerator Gook()
+    public virtual IEnumerator GoOk()
     {
         yield return new WaitForSeconds(1f);
         Go = true;

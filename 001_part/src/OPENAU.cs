@@ -25,9 +25,9 @@ public class OPENAU : MonoBehaviour
     /// SHOpen stays true while the player is inside. Animation and sound play once per CanOpenSh
     /// being set, because it is cleared right away.
     /// </summary>
-    public virtual void OnTriggerStay(Collider dor)
+    public virtual void OnTriggerStay(Collider other)
     {
-        if (dor.tag == "Player")
+        if (other.tag == "Player")
         {
             An.SHOpen = true;
             if (CanOpenSh)
@@ -39,9 +39,9 @@ public class OPENAU : MonoBehaviour
         }
     }
 
-    public virtual void OnTriggerExit(Collider dor)
+    public virtual void OnTriggerExit(Collider other)
     {
-        if (dor.tag == "Player")
+        if (other.tag == "Player")
         {
             // Leaving the trigger is the only place SHOpen is cleared.
             An.SHOpen = false;

@@ -28,9 +28,9 @@ public class Open : MonoBehaviour
         }
     }
 
-    public virtual void OnTriggerStay(Collider dor)
+    public virtual void OnTriggerStay(Collider other)
     {
-        if (dor.tag == "Player")
+        if (other.tag == "Player")
         {
             An.InOk = true;
             // Plays only when OpenD is set and OutAn is not. Clearing OpenD stops this branch from
@@ -58,9 +58,9 @@ public class Open : MonoBehaviour
         }
     }
 
-    public virtual void OnTriggerExit(Collider dor)
+    public virtual void OnTriggerExit(Collider other)
     {
-        if (dor.tag == "Player")
+        if (other.tag == "Player")
         {
             An.InOk = false;
         }
