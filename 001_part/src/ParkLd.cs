@@ -48,9 +48,6 @@ public class ParkLd : MonoBehaviour
     {
     }
 
-    static ParkLd()
-    {
-    }
     [NonSerialized]
     public static bool LdOK;
 }

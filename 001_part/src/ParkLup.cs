@@ -48,9 +48,6 @@ public class ParkLup : MonoBehaviour
     {
     }
 
-    static ParkLup()
-    {
-    }
     [NonSerialized]
     public static bool LUpOK;
 }

@@ -48,9 +48,6 @@ public class ParkRd : MonoBehaviour
     {
     }
 
-    static ParkRd()
-    {
-    }
     [NonSerialized]
     public static bool RdOK;
 }

@@ -47,9 +47,6 @@ public class ParkRup : MonoBehaviour
     {
     }
 
-    static ParkRup()
-    {
-    }
     [NonSerialized]
     public static bool RUpOK;
 }

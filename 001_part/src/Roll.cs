@@ -59,10 +59,6 @@ public class Roll : MonoBehaviour
     {
     }
 
-    static Roll()
-    {
-    }
-
     public GUITexture StopButton;
     [NonSerialized]
     public static bool FowardOk;
