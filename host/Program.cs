@@ -4,7 +4,7 @@ using UnityEngine;
 
 // The game's start: opens "MainMenu", then reads one command a line from standard input and prints
 // each event, one a line, until quit, the end of input, or the game quits.
-PlayerPrefs.File = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "unity-game-host", "PlayerPrefs.txt");
+PlayerPrefs.File = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "unity-game-host", "PlayerPrefs.txt");
 var host = new Host(Console.WriteLine);
 host.Load("MainMenu");
 host.Frame();
